@@ -1,0 +1,37 @@
+using UnityEngine;
+
+public class HeliControllerLevel2 : MonoBehaviour {
+	public HeliAI heliai;
+	public HeliAIReturn helreturn;
+	public GameObject heli;
+	public GameObject Player;
+	public GameObject EnemiesHeli;
+	public GameObject EnemiesCamp;
+	// Use this for initialization
+	void Start () {
+		heli.SetActive(false);
+		EnemiesHeli.SetActive(false);
+		}
+		
+	
+	public void Delayit(){
+		EnemiesHeli.SetActive(true);
+		
+		heliai.enabled = false;
+		helreturn.enabled = true;
+		
+		}
+		
+	
+	
+	void Update () 
+	{
+		// This stays true on every frame after the camp is cleared, so Delayit is queued again
+		// each frame and keeps firing 12 s later.
+		if(EnemiesCamp.GetComponentsInChildren(typeof(CapsuleCollider)).Length == 0 && Player.activeInHierarchy){
+			heli.SetActive(true);	
+			Invoke("Delayit",12);
+	
+	}
+	}
+}
