@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class PlayerProperties : MonoBehaviour {
+	public static int playerHealth = 100;
+}

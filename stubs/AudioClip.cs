@@ -1,0 +1,6 @@
+// Stand-in for the Unity engine: a sound, known by its name.
+namespace UnityEngine;
+
+public class AudioClip : Object {
+	public AudioClip (string name) { this.name = name; }
+}

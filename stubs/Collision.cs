@@ -1,0 +1,6 @@
+// Stand-in for the Unity engine: what a collision hit.
+namespace UnityEngine;
+
+public class Collision {
+	public GameObject gameObject;
+}

@@ -1,0 +1,8 @@
+// Stand-in for the Unity engine: a coroutine's wait.
+namespace UnityEngine;
+
+public class WaitForSeconds {
+	internal float seconds;
+
+	public WaitForSeconds (float seconds) { this.seconds = seconds; }
+}

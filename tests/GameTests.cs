@@ -1,0 +1,5 @@
+using UnityEngine;
+using Xunit;
+
+public class GameTests {
+}
