@@ -9,6 +9,7 @@ public class GameTests {
 
 	public GameTests () {
 		PlayerLoop.Clear();
+		File.Delete("PlayerPrefs.txt");
 		Console.SetOut(output);
 	}
 
