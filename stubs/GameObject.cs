@@ -7,7 +7,7 @@ namespace UnityEngine;
 
 public class GameObject : Object {
 	public string tag = "Untagged";
-	public bool activeSelf = true;
+	public bool activeSelf { get; private set; } = true;
 	public readonly Transform transform;
 	internal List<Component> components = new List<Component>();
 	internal bool destroyed;
