@@ -101,6 +101,7 @@ public class Program {
 	}
 
 	static void Show (MonoBehaviour script) {
+		Console.WriteLine("position: " + script.transform.position);
 		foreach (FieldInfo field in script.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly))
 			Console.WriteLine(field.Name + ": " + Describe(field.GetValue(script)));
 		foreach (Type type in typeof(PlayButton).Assembly.GetTypes())

@@ -27,9 +27,9 @@ public static bool heliEnemiesJumpOut;
 	void Update () {
     Vector3 toTarget = target.position - transform.position;
     toTarget.y -= verticalDistance;
-    // The step is the smaller of an exponential ease (toTarget times dt) and a speed cap, taken
-    // per axis. This hovers verticalDistance above the target.
-    transform.position += Vector3.Min(toTarget * Time.deltaTime, toTarget.normalized * maxMovementSpeed * Time.deltaTime);
+    // The step is an exponential ease (toTarget times dt), no longer than the speed cap. This
+    // hovers verticalDistance below the target.
+    transform.position += Vector3.ClampMagnitude(toTarget * Time.deltaTime, maxMovementSpeed * Time.deltaTime);
 	}
 	public void heliReadyToFly (){
 	heliArrival = false;

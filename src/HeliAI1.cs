@@ -25,7 +25,7 @@ public static bool heliEnemiesJumpOut;
     Vector3 toTarget = target.position - transform.position;
     toTarget.y -= verticalDistance;
     // It eases toward a point verticalDistance below the target, capped by maxMovementSpeed.
-    transform.position += Vector3.Min(toTarget * Time.deltaTime, toTarget.normalized * maxMovementSpeed * Time.deltaTime);
+    transform.position += Vector3.ClampMagnitude(toTarget * Time.deltaTime, maxMovementSpeed * Time.deltaTime);
 	}
 	public void heliReadyToFly (){
 	heliArrival = false;

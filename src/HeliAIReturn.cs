@@ -20,7 +20,7 @@ public GameObject heliChild;
     // The helicopter flies to a point verticalDistance above the target, which is the opposite
     // offset to HeliAI.
     toTarget.y += verticalDistance;
-    transform.position += Vector3.Min(toTarget * Time.deltaTime, toTarget.normalized * maxMovementSpeed * Time.deltaTime);
+    transform.position += Vector3.ClampMagnitude(toTarget * Time.deltaTime, maxMovementSpeed * Time.deltaTime);
     // The jump-out flag is cleared on every frame while this script is enabled.
     HeliAI.heliEnemiesJumpOut = false;
 	}

@@ -17,7 +17,7 @@ public struct Vector3 {
 	// Length 1, or zero for a vector too short to scale.
 	public Vector3 normalized { get { return magnitude > 1E-05f ? this * (1 / magnitude) : new Vector3(0, 0, 0); } }
 
-	public static Vector3 Min (Vector3 a, Vector3 b) { return new Vector3(MathF.Min(a.x, b.x), MathF.Min(a.y, b.y), MathF.Min(a.z, b.z)); }
+	public static Vector3 ClampMagnitude (Vector3 vector, float maxLength) { return vector.magnitude > maxLength ? vector.normalized * maxLength : vector; }
 
 	public static float Distance (Vector3 a, Vector3 b) { return (a - b).magnitude; }
 

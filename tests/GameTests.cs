@@ -152,6 +152,15 @@ public class GameTests {
 		helis[2].enabled = true;
 		PlayerLoop.Frame();
 		Assert.False(HeliAI.heliEnemiesJumpOut);
+		// A far target on the negative side is also reached at the capped speed, 1 x 0.02 a frame.
+		foreach (dynamic heli in helis) {
+			heli.verticalDistance = 0;
+			heli.transform.position = new Vector3(0, 0, 0);
+			heli.target.position = new Vector3(-100, 0, 0);
+		}
+		PlayerLoop.Frame();
+		foreach (dynamic heli in helis)
+			Assert.Equal(-0.02f, (float)heli.transform.position.x, 4);
 	}
 
 	[Fact]
