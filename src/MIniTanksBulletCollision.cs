@@ -21,9 +21,8 @@ public class MIniTanksBulletCollision : MonoBehaviour {
 			// Each hit takes 2 health. No lower limit is applied here.
 			PlayerProperties.playerHealth = PlayerProperties.playerHealth - 2;
 	
-			Destroy(gameObject);
-			// The object is destroyed first, so this Invoke on the same object will not run and
-			// the blood flag can stay set.
+			gameObject.SetActive(false);
+			// The bullet is hidden now; falsify clears the blood flag and then destroys it.
 			Invoke("falsify",.2f);	
 		
 		}else
@@ -35,6 +34,6 @@ public class MIniTanksBulletCollision : MonoBehaviour {
 	
 	public void falsify (){
 	isDrawBloodTexture = false;
-	
+	Destroy(gameObject);
 	}	
 }	

@@ -278,6 +278,8 @@ public class GameTests {
 		Assert.Equal(98, PlayerProperties.playerHealth);
 		Assert.True(MIniTanksBulletCollision.isDrawBloodTexture);
 		Assert.Null(GameObject.Find("MIniTanksBulletCollision"));
+		PlayerLoop.Run(0.3f);
+		Assert.False(MIniTanksBulletCollision.isDrawBloodTexture);
 	}
 
 	[Fact]
