@@ -20,9 +20,9 @@ public class ArWaeponcam1 : MonoBehaviour {
 	public GameObject RifleEnemy;
 
 	
-	public ArWaeponcam1()
+	public void Awake()
 	{
-		// Screen size is read once when the component is built, so the back and preview button
+		// Screen size is read once when the component wakes, so the back and preview button
 		// rects keep that size if the window is resized later.
 		SW = Screen.width;
 		SH = Screen.height;

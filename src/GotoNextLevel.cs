@@ -11,7 +11,7 @@ public class GotoNextLevel : MonoBehaviour {
 	public GUISkin guiskins;
 	bool enemiesDied;
 	
-	public GotoNextLevel() {
+	public virtual void Awake() {
 		SW = Screen.width;
 		SH = Screen.height;
 	}

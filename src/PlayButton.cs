@@ -30,7 +30,7 @@ public class PlayButton : MonoBehaviour {
 		private Rect rectTryMe;	
 	
 
-	public PlayButton()
+	public virtual void Awake()
 	{
 		// Screen size is read once here, so layouts built from SW and SH keep these values, while
 		// rects using Screen.width or Screen.height follow the current screen.

@@ -26,7 +26,13 @@ public class GameObject : Object {
 	}
 
 	public Component AddComponent (Type componentType) {
-		Component component = (Component)Activator.CreateInstance(componentType);
+		Component component;
+		MonoBehaviour.constructing = true;
+		try {
+			component = (Component)Activator.CreateInstance(componentType);
+		} finally {
+			MonoBehaviour.constructing = false;
+		}
 		component.gameObject = this;
 		components.Add(component);
 		return component;

@@ -6,7 +6,8 @@ using System.Reflection;
 namespace UnityEngine;
 
 public class MonoBehaviour : Behaviour {
-	internal bool started;
+	internal static bool constructing;
+	internal bool awake, started;
 
 	internal bool live { get { return enabled && gameObject.activeInHierarchy; } }
 

@@ -13,8 +13,13 @@ public class PlayerLoop {
 	internal static KeyCode? key;
 	static int frames;
 
-	// Start, Update, the due Invokes and coroutines, OnGUI, then the Destroys.
+	// Awake, Start, Update, the due Invokes and coroutines, OnGUI, then the Destroys.
 	public static void Frame () {
+		foreach (MonoBehaviour behaviour in Behaviours())
+			if (!behaviour.awake && behaviour.gameObject.activeInHierarchy) {
+				behaviour.awake = true;
+				behaviour.Send("Awake", null);
+			}
 		foreach (MonoBehaviour behaviour in Behaviours())
 			if (!behaviour.started && behaviour.live) {
 				behaviour.started = true;
