@@ -26,9 +26,8 @@ public class HeliControllerLevel2 : MonoBehaviour {
 	
 	void Update () 
 	{
-		// This stays true on every frame after the camp is cleared, so Delayit is queued again
-		// each frame and keeps firing 12 s later.
-		if(EnemiesCamp.GetComponentsInChildren(typeof(CapsuleCollider)).Length == 0 && Player.activeInHierarchy){
+		// Once the camp is cleared the heli comes, and Delayit is queued once, for 12 s later.
+		if(EnemiesCamp.GetComponentsInChildren(typeof(CapsuleCollider)).Length == 0 && Player.activeInHierarchy && !heli.activeSelf){
 			heli.SetActive(true);	
 			Invoke("Delayit",12);
 	
