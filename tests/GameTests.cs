@@ -152,7 +152,7 @@ public class GameTests {
 		helis[2].enabled = true;
 		PlayerLoop.Frame();
 		Assert.False(HeliAI.heliEnemiesJumpOut);
-		// A far target on the negative side is also reached at the capped speed, 1 x 0.02 a frame.
+		// A far target on the negative side is approached at the capped speed too, 1 x 0.02 a frame.
 		foreach (dynamic heli in helis) {
 			heli.verticalDistance = 0;
 			heli.transform.position = new Vector3(0, 0, 0);
